@@ -72,28 +72,26 @@ namespace SecuredLibraryTest
         /// On vérifie que le MyMethodWithExceptionvérifiaction lance bien une exception
         /// </summary>
         [Test]
-        [ExpectedException(typeof(UserNotAuthorizedException))]
         public void MyMethodWithExceptionTest()
         {
             InitTest();
             // With the unauthorized Id this method has to throw UserNotAuthorizedException; the
             // test fails if it returns normally.
             myClass.CurrentUser.Id = inValidUserId;
-            myClass.MyMethodWithException();
+            Assert.Throws<UserNotAuthorizedException>(() => myClass.MyMethodWithException());
         }
 
         /// <summary>
         /// On vérifie que MyMethodWithOutAttr ne lance pas de message d'avertissement alors qu'il n'est modifier avec l'attribut
         /// </summary>
         [Test]
-        [ExpectedException(typeof(NotValidValueException))]
         public void MyMethodWithOutAttriubteTest()
         {
             InitTest();
             // The authorized Id is used so that the expected NotValidValueException comes from the
             // missing attribute, not from a refused user.
             myClass.CurrentUser.Id = validUserId;
-            myClass.MyMethodWithOutAttriubte();
+            Assert.Throws<NotValidValueException>(() => myClass.MyMethodWithOutAttriubte());
         }
         #endregion
     }

@@ -1,0 +1,9 @@
+namespace SecuredLibrary.Controlers.Interfaces
+{
+    /// <summary>
+    /// Interface of present DisplayAllObjectsToSecure Presenter
+    /// </summary>
+    public interface IDisplayAllObjectsToSecurePresenter : IPresenter
+    {
+    }
+}
