@@ -1,5 +1,6 @@
 using NUnit;
 using NUnit.Framework;
+using SecuredLibrary;
 using SecuredLibrary.BusinessObjects;
 using SecuredLibrary.Common.Exceptions;
 using SecuredLibrary.Controlers;
@@ -77,7 +78,33 @@ namespace SecuredLibraryTest.Controlers
             // view's list.
             Assert.Greater(view.SecuredMethodList.Count,0);
         }
+
+        /// <summary>
+        /// Une méthode sécurisée héritée n'est pas listée sous le type dérivé, clé que le gestionnaire ne cherche pas
+        /// </summary>
+        [Test]
+        public void RefreshInheritedMethodTest()
+        {
+            view = new MockDisplayAllObjectsToSecureView();
+            presenter = new TestAssemblyPresenter(view);
+            presenter.InitView();
+            view.Refresh();
+            CollectionAssert.DoesNotContain(view.SecuredMethodList, typeof(DerivedMyClass).FullName + ".MyMethod");
+        }
         #endregion
+    }
+
+    /// <summary>
+    /// Inherits the secured methods of MyClass.
+    /// </summary>
+    class DerivedMyClass : MyClass { }
+
+    /// <summary>
+    /// The presenter scans the assembly of its own type, here the test assembly that holds DerivedMyClass.
+    /// </summary>
+    class TestAssemblyPresenter : DisplayAllObjectsToSecurePresenter
+    {
+        public TestAssemblyPresenter(IDisplayAllObjectsToSecureView View) : base(View) { }
     }
 
     /// <summary>

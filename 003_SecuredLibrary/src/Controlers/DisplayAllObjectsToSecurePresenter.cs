@@ -42,9 +42,9 @@ namespace SecuredLibrary.Controlers
                 
                 string userTypeName = t2.FullName;
 
-                // GetMethods returns public methods only, inherited ones included, so a marked
-                // base method is listed again under each derived type.
-                MethodInfo[] methods = t2.GetMethods();
+                // Only the public methods the type declares, so a marked base method is listed once,
+                // under the declaring type the security manager keys by.
+                MethodInfo[] methods = t2.GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly);
 
                 for (int i = 0; i < methods.Length; ++i)
                 {
