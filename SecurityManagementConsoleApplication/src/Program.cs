@@ -16,9 +16,9 @@ namespace SecurityManagementConsoleApplication
             // The presenter receives the view here, so the view must exist before the presenter is
             // built.
             IDisplayAllObjectsToSecurePresenter presenterDisplayAllObjectsToSecure = new DisplayAllObjectsToSecurePresenter(viewOnlySecurety);
-            ((IPresenter)presenterDisplayAllObjectsToSecure).InitView();
+            presenterDisplayAllObjectsToSecure.InitView();
 
-            ((IView)viewOnlySecurety).Refresh();
+            viewOnlySecurety.Refresh();
             
         }
     }

@@ -26,8 +26,8 @@ namespace SecuredLibraryTest.Views
             {
                 IDisplayAllObjectsToSecureView view = new DisplayAllObjectsToSecureView();
                 IDisplayAllObjectsToSecurePresenter presenter = new DisplayAllObjectsToSecurePresenter(view);
-                ((IPresenter)presenter).InitView();
-                ((IView)view).Refresh();
+                presenter.InitView();
+                view.Refresh();
             }
             finally
             {
