@@ -38,13 +38,13 @@ namespace SecuredLibrary.Controlers
 
             for (int t = 0; t < types.Length; ++t)
             {
-                Type t2 = types[t];
+                Type type = types[t];
                 
-                string userTypeName = t2.FullName;
+                string userTypeName = type.FullName;
 
                 // Only the public methods the type declares, so a marked base method is listed once,
                 // under the declaring type the security manager keys by.
-                MethodInfo[] methods = t2.GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly);
+                MethodInfo[] methods = type.GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly);
 
                 for (int i = 0; i < methods.Length; ++i)
                 {
