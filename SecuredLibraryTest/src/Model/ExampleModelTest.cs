@@ -31,7 +31,7 @@ namespace SecuredLibraryTest.Model
                 long id = ModelFactory.Model.InsertSecuredObject(ref so);
 
                 Assert.AreEqual(maxId + 1, id);
-                Assert.AreEqual(id, ModelFactory.Model.GetSecuredObject(so.SecuredMethod, 3).Id);
+                Assert.AreEqual(id, ModelFactory.Model.GetSecuredObject(so.SecuredMethod, so.UserId).Id);
                 IList<SecuredObject> list = ModelFactory.Model.GetSecuredObject();
                 Assert.AreEqual(so.SecuredMethod, list[list.Count - 1].SecuredMethod);
                 Assert.AreEqual(id, list[list.Count - 1].Id);
